@@ -46,19 +46,23 @@ namespace MusicTest
                 LayoutRoot.Children.Add(rect);
             }
 
-            // Event handler to be called when the microphone has data.
-            mic.BufferReady += new EventHandler<EventArgs>(mic_BufferReady);
-
             // Set the microphone response time
             mic.BufferDuration = TimeSpan.FromMilliseconds(100);
 
             // Size the buffer to hold the required amount of audio data.
             buffer = new byte[mic.GetSampleSizeInBytes(mic.BufferDuration)];
+        }
+
+        protected override void OnNavigatedTo(System.Windows.Navigation.NavigationEventArgs e)
+        {
+            // Event handler to be called when the microphone has data.
+            mic.BufferReady += new EventHandler<EventArgs>(mic_BufferReady);
             
             mic.Start();
             // XNA needs FrameworkDispatcher.Update called regularly for Microphone events to be
             // raised; the page pumps it once per rendered frame.
             CompositionTarget.Rendering += new EventHandler(CompositionTarget_Rendering); 
+            base.OnNavigatedTo(e);
         }
 
         /// <summary>
@@ -104,6 +108,8 @@ namespace MusicTest
             // Stops capture before the page is left so BufferReady stops firing into this page's
             // bars.
             mic.Stop();
+            mic.BufferReady -= new EventHandler<EventArgs>(mic_BufferReady);
+            CompositionTarget.Rendering -= new EventHandler(CompositionTarget_Rendering);
             base.OnNavigatingFrom(e);
         }
     }

@@ -40,19 +40,23 @@ namespace MusicTest
                 LayoutRoot.Children.Add(rect);
             }
 
-            // Event handler to be called when the microphone has data.
-            mic.BufferReady += new EventHandler<EventArgs>(mic_BufferReady);
-
             // Set the microphone response time
             mic.BufferDuration = TimeSpan.FromMilliseconds(100);
 
             // Size the buffer to hold the required amount of audio data.
             buffer = new byte[mic.GetSampleSizeInBytes(mic.BufferDuration)];
+        }
+
+        protected override void OnNavigatedTo(System.Windows.Navigation.NavigationEventArgs e)
+        {
+            // Event handler to be called when the microphone has data.
+            mic.BufferReady += new EventHandler<EventArgs>(mic_BufferReady);
             
             mic.Start();
             // Microphone events are raised only while FrameworkDispatcher.Update is pumped, here
             // once per frame.
             CompositionTarget.Rendering += new EventHandler(CompositionTarget_Rendering); 
+            base.OnNavigatedTo(e);
         }
 
         /// <summary>
@@ -96,6 +100,8 @@ namespace MusicTest
         {
             // Stops capture when the page is left so buffers stop arriving.
             mic.Stop();
+            mic.BufferReady -= new EventHandler<EventArgs>(mic_BufferReady);
+            CompositionTarget.Rendering -= new EventHandler(CompositionTarget_Rendering);
             base.OnNavigatingFrom(e);
         }
     }

@@ -42,8 +42,11 @@ namespace MusicTest
                 top = System.Windows.Controls.Canvas.GetTop(Tile);
                 parent = (System.Windows.Controls.Canvas)Tile.Parent;
                 // The old shape has to come off the canvas before its replacement is added, or
-                // both would be drawn. This cast expects the parent to be a Canvas.
-                parent.Children.Remove(Tile);
+                // both would be drawn. This cast expects the parent to be a Canvas, or none yet.
+                if (parent != null)
+                {
+                    parent.Children.Remove(Tile);
+                }
             }
             Tile = new Rectangle();
             Tile.Width = 92;
@@ -75,7 +78,10 @@ namespace MusicTest
                 left = System.Windows.Controls.Canvas.GetLeft(Tile);
                 top = System.Windows.Controls.Canvas.GetTop(Tile);
                 parent = (System.Windows.Controls.Canvas)Tile.Parent;
-                parent.Children.Remove(Tile);
+                if (parent != null)
+                {
+                    parent.Children.Remove(Tile);
+                }
             }
             Tile = new Ellipse();
             Tile.Width = 80;

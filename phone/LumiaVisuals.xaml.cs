@@ -85,12 +85,10 @@ namespace MusicTest
             // Silverlight app.
             Microsoft.Xna.Framework.FrameworkDispatcher.Update();
 
-            mic.BufferReady += new EventHandler<EventArgs>(mic_BufferReady);
             mic.BufferDuration = TimeSpan.FromMilliseconds(100);
             // Sized for 100 ms of audio. GetValue reads up to offset 39*64+3 and 49*32+3, so the
             // buffer must be at least 2500 bytes.
             buffer = new byte[mic.GetSampleSizeInBytes(mic.BufferDuration)];
-            CompositionTarget.Rendering += new EventHandler(CompositionTarget_Rendering);
 
             wait = new Storyboard();
             wait.Duration = new Duration(TimeSpan.FromSeconds(30));
@@ -187,9 +185,9 @@ namespace MusicTest
 
         public double GetValue(byte[] buffer, int startIndex)
         {
-            // Math.Abs of int.MinValue would overflow as an int, but BitConverter's result is
-            // widened to double first, so this is safe.
-            double curValue = Math.Abs(BitConverter.ToInt32(buffer, startIndex));
+            // Math.Abs of int.MinValue would overflow as an int, so BitConverter's result is
+            // widened to double first.
+            double curValue = Math.Abs((double)BitConverter.ToInt32(buffer, startIndex));
             if (curValue > MaxValue)
             {
                 MaxValue = curValue;
@@ -206,12 +204,15 @@ namespace MusicTest
                 MinValue = curValue;
             }
             // MinValue never goes above 0 and curValue is never negative, so the result falls
-            // between 0 and 1.
-            return (curValue - MinValue) / (MaxValue - MinValue);
+            // between 0 and 1; right after a media change MaxValue is 0 and a silent sample
+            // gives 0.
+            return MaxValue > MinValue ? (curValue - MinValue) / (MaxValue - MinValue) : 0;
         }
 
         protected override void OnNavigatedTo(NavigationEventArgs e)
         {
+            mic.BufferReady += new EventHandler<EventArgs>(mic_BufferReady);
+            CompositionTarget.Rendering += new EventHandler(CompositionTarget_Rendering);
             mic.Start();
             wait.Begin();
             base.OnNavigatedTo(e);
@@ -219,9 +220,11 @@ namespace MusicTest
 
         protected override void OnNavigatingFrom(NavigatingCancelEventArgs e)
         {
-            // The microphone is stopped when leaving and started again in OnNavigatedTo, so
-            // buffers only arrive while the page is showing.
+            // The microphone and the frame loop are stopped when leaving and started again in
+            // OnNavigatedTo, so the shared microphone's buffers only reach the page that shows.
             mic.Stop();
+            mic.BufferReady -= new EventHandler<EventArgs>(mic_BufferReady);
+            CompositionTarget.Rendering -= new EventHandler(CompositionTarget_Rendering);
             base.OnNavigatingFrom(e);
         }
 
@@ -248,6 +251,7 @@ namespace MusicTest
         /// </summary>
         private void Flash()
         {
+            waitCompleted = false;
             wait.Stop();
             wait.Begin();
             animFlash.Begin();

@@ -94,6 +94,11 @@ namespace MusicTest
 
         private void Options_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            // Clearing the selection below raises this event again with nothing added.
+            if (e.AddedItems.Count == 0)
+            {
+                return;
+            }
             switch(((StackPanel)e.AddedItems[0]).Tag.ToString())
             {
                 case "MoreApps":
@@ -115,6 +120,8 @@ namespace MusicTest
                 default:
                     break;
             }
+            // Clearing the selection lets the same option be picked again later.
+            ((ListBox)sender).SelectedItem = null;
         }
     }
 }

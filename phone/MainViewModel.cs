@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Microsoft.Xna.Framework.Media;
@@ -76,8 +77,11 @@ namespace MusicTest
                     AlbumArtCount++;
                     image = new BitmapImage();
                     // The thumbnail is decoded right away here, once for every album with art, on
-                    // whatever thread calls this.
-                    image.SetSource(ABM.GetThumbnail());
+                    // whatever thread calls this, so its stream can be closed straight after.
+                    using (Stream thumbnail = ABM.GetThumbnail())
+                    {
+                        image.SetSource(thumbnail);
+                    }
                 }
                 // Albums with no art get a null ImageSource. The songs collection is kept so the
                 // album can be played later.

@@ -84,6 +84,10 @@ namespace MusicTest
                         storageFile.Dispose();
                     }
                 }
+                else
+                {
+                    storageFile.Dispose();
+                }
             }
             catch
             {

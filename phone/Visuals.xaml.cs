@@ -88,10 +88,8 @@ namespace MusicTest
             }
 
             FrameworkDispatcher.Update();
-            mic.BufferReady += new EventHandler<EventArgs>(mic_BufferReady);
             mic.BufferDuration = TimeSpan.FromMilliseconds(100); // this can be 500ms too
             buffer = new byte[mic.GetSampleSizeInBytes(mic.BufferDuration)];
-            CompositionTarget.Rendering += new EventHandler(CompositionTarget_Rendering);
 
             wait = new Storyboard();
             // Used only as a 30 second timer: a loud peak can change the theme at most once per 30
@@ -237,7 +235,7 @@ namespace MusicTest
         {
             // The absolute value of a 32-bit read at startIndex; the caller must leave 4 bytes
             // from startIndex.
-            double value = Math.Abs(BitConverter.ToInt32(buffer, startIndex));
+            double value = Math.Abs((double)BitConverter.ToInt32(buffer, startIndex));
 
             if (value > MaxValue)
             {
@@ -260,16 +258,18 @@ namespace MusicTest
             }
 
             // Normalises into 0..MaxValue. For example, with MaxValue 2000000 a value of 500000
-            // gives 0.25.
-            double toReturn = (value - MinValue) / (MaxValue - MinValue);
+            // gives 0.25. Right after a media change MaxValue is 0 and a silent sample gives 0.
+            double toReturn = MaxValue > MinValue ? (value - MinValue) / (MaxValue - MinValue) : 0;
 
             return toReturn;
         }
 
         public void OnNavigatedTo(System.Windows.Navigation.NavigationEventArgs e)
         {
-            // The host page must forward navigation here; capture and the flash timer start only
-            // then.
+            // The host page must forward navigation here; capture, the frame loop and the flash
+            // timer start only then.
+            mic.BufferReady += new EventHandler<EventArgs>(mic_BufferReady);
+            CompositionTarget.Rendering += new EventHandler(CompositionTarget_Rendering);
             mic.Start();
             wait.Begin();
         }
@@ -277,6 +277,14 @@ namespace MusicTest
         public void OnNavigatingFrom(System.Windows.Navigation.NavigatingCancelEventArgs e)
         {
             mic.Stop();
+            mic.BufferReady -= new EventHandler<EventArgs>(mic_BufferReady);
+            CompositionTarget.Rendering -= new EventHandler(CompositionTarget_Rendering);
+            if (e.NavigationMode == System.Windows.Navigation.NavigationMode.Back)
+            {
+                // Going back closes the host page for good, so the static media events let it go.
+                MediaPlayer.ActiveSongChanged -= new EventHandler<EventArgs>(MediaPlayer_MediaStateChanged);
+                MediaPlayer.MediaStateChanged -= new EventHandler<EventArgs>(MediaPlayer_MediaStateChanged);
+            }
         }
 
         private void wait_Completed(object sender, EventArgs e)
@@ -293,6 +301,7 @@ namespace MusicTest
         {
             // Stop then Begin restarts the 30 second wait from zero, so neither taps nor peaks can
             // chain flashes sooner.
+            waitCompleted = false;
             wait.Stop();
             wait.Begin();
 

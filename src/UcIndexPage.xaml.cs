@@ -78,6 +78,9 @@ namespace MusicTest
         private void MakeControlButtons()
         {
             imgBtnDict.Add("gridBtnStart", new ImageButtons(imgBtnStart, "Buttons/button150x78"));
+            // As for the question buttons, detaching first keeps a rebuild from attaching
+            // the handlers twice.
+            RemoveGridEvents(gridBtnStart);
             gridBtnStart.MouseEnter += new MouseEventHandler(ImageButton_Hover);
             gridBtnStart.MouseLeave += new MouseEventHandler(ImageButton_Normal);
             gridBtnStart.MouseLeftButtonDown += new MouseButtonEventHandler(ImageButton_Press);
@@ -85,6 +88,7 @@ namespace MusicTest
             gridBtnStart.Cursor = Cursors.Hand;
 
             imgBtnDict.Add("gridBtnStats", new ImageButtons(imgBtnStats, "Buttons/button150x78"));
+            RemoveGridEvents(gridBtnStats);
             gridBtnStats.MouseEnter += new MouseEventHandler(ImageButton_Hover);
             gridBtnStats.MouseLeave += new MouseEventHandler(ImageButton_Normal);
             gridBtnStats.MouseLeftButtonDown += new MouseButtonEventHandler(ImageButton_Press);
@@ -92,6 +96,7 @@ namespace MusicTest
             gridBtnStats.Cursor = Cursors.Hand;
 
             imgBtnDict.Add("gridBtnAllTests", new ImageButtons(imgBtnAllTests, "Buttons/button150x51"));
+            RemoveGridEvents(gridBtnAllTests);
             gridBtnAllTests.MouseEnter += new MouseEventHandler(ImageButton_Hover);
             gridBtnAllTests.MouseLeave += new MouseEventHandler(ImageButton_Normal);
             gridBtnAllTests.MouseLeftButtonDown += new MouseButtonEventHandler(ImageButton_Press);
@@ -99,6 +104,7 @@ namespace MusicTest
             gridBtnAllTests.Cursor = Cursors.Hand;
 
             imgBtnDict.Add("gridBtnPredislovie", new ImageButtons(imgBtnPredislovie, "Buttons/button150x51"));
+            RemoveGridEvents(gridBtnPredislovie);
             gridBtnPredislovie.MouseEnter += new MouseEventHandler(ImageButton_Hover);
             gridBtnPredislovie.MouseLeave += new MouseEventHandler(ImageButton_Normal);
             gridBtnPredislovie.MouseLeftButtonDown += new MouseButtonEventHandler(ImageButton_Press);
@@ -106,6 +112,7 @@ namespace MusicTest
             gridBtnPredislovie.Cursor = Cursors.Hand;
 
             imgBtnDict.Add("gridBtnInstructions", new ImageButtons(imgBtnInstructions, "Buttons/button150x51"));
+            RemoveGridEvents(gridBtnInstructions);
             gridBtnInstructions.MouseEnter += new MouseEventHandler(ImageButton_Hover);
             gridBtnInstructions.MouseLeave += new MouseEventHandler(ImageButton_Normal);
             gridBtnInstructions.MouseLeftButtonDown += new MouseButtonEventHandler(ImageButton_Press);
@@ -114,6 +121,7 @@ namespace MusicTest
 
 
             imgBtnDict.Add("gridBtnExamples", new ImageButtons(imgBtnExamples, "Buttons/button150x51"));
+            RemoveGridEvents(gridBtnExamples);
             gridBtnExamples.MouseEnter += new MouseEventHandler(ImageButton_Hover);
             gridBtnExamples.MouseLeave += new MouseEventHandler(ImageButton_Normal);
             gridBtnExamples.MouseLeftButtonDown += new MouseButtonEventHandler(ImageButton_Press);
