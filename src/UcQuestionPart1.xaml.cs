@@ -7,7 +7,7 @@ using System.Windows.Resources;
 namespace MusicTest
 {
     /// <summary>
-    /// Логика взаимодействия для ucquestionpart1.xaml
+    /// Логика взаимодействия для UcQuestionPart1.xaml
     /// </summary>
     public partial class UcQuestionPart1 : BaseUserControl, IUcControl
     {

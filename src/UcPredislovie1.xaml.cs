@@ -5,7 +5,7 @@ using System.Windows.Input;
 namespace MusicTest
 {
     /// <summary>
-    /// Логика взаимодействия для ucpredislovie1.xaml
+    /// Логика взаимодействия для UcPredislovie1.xaml
     /// </summary>
     public partial class UcPredislovie1 : BaseUserControl, IUcControl
     {
