@@ -38,38 +38,38 @@ namespace MusicTest
 
                     // The 000 format pads to three digits, e.g. 7 gives "imgBtn007" and 120 gives
                     // "imgBtn120".
-                    Image bitmapImage = (Image)this.FindName(string.Format("imgBtn{0:000}", i));
+                    Image image = (Image)this.FindName(string.Format("imgBtn{0:000}", i));
 
-                    ImageButtons thisButton = new ImageButtons(bitmapImage, "Buttons/button20x25");
+                    ImageButtons thisButton = new ImageButtons(image, "Buttons/button20x25");
                     // The key is the grid's own name, the same string passed to FindName below.
                     // Add throws on a key already present, so InitButtons has to clear the
                     // dictionary before this runs again.
                     imgBtnDict.Add(string.Format("gridBtn{0:000}", i), thisButton);
 
-                    Grid tempGridName = (Grid)this.FindName(string.Format("gridBtn{0:000}", i));
+                    Grid grid = (Grid)this.FindName(string.Format("gridBtn{0:000}", i));
                     // Detaching first keeps handlers from being attached twice when the page is
                     // rebuilt. Removing a handler that was never attached does nothing.
-                    RemoveGridEvents(tempGridName);
-                    tempGridName.MouseEnter += new MouseEventHandler(ImageButton_Hover);
-                    tempGridName.MouseLeave += new MouseEventHandler(ImageButton_Normal);
-                    tempGridName.MouseLeftButtonDown += new MouseButtonEventHandler(ImageButton_Press);
+                    RemoveGridEvents(grid);
+                    grid.MouseEnter += new MouseEventHandler(ImageButton_Hover);
+                    grid.MouseLeave += new MouseEventHandler(ImageButton_Normal);
+                    grid.MouseLeftButtonDown += new MouseButtonEventHandler(ImageButton_Press);
                     // Release reuses the hover handler, since the pointer is still over the
                     // button.
-                    tempGridName.MouseLeftButtonUp += new MouseButtonEventHandler(ImageButton_Hover);
-                    tempGridName.Cursor = Cursors.Hand;
+                    grid.MouseLeftButtonUp += new MouseButtonEventHandler(ImageButton_Hover);
+                    grid.Cursor = Cursors.Hand;
 
 
                 }
                 else
                 {
-                    Image bitmapImage = (Image)this.FindName(string.Format("imgBtn{0:000}", i));
-                    bitmapImage.Source = new BitmapImage(new Uri("pack://application:,,,/MusicTest;component/Buttons/button20x25-press.png", UriKind.Absolute));
+                    Image image = (Image)this.FindName(string.Format("imgBtn{0:000}", i));
+                    image.Source = new BitmapImage(new Uri("pack://application:,,,/MusicTest;component/Buttons/button20x25-press.png", UriKind.Absolute));
 
-                    Grid tempGridName = (Grid)this.FindName(string.Format("gridBtn{0:000}", i));
+                    Grid grid = (Grid)this.FindName(string.Format("gridBtn{0:000}", i));
                     // Drops handlers a previous build may have attached while the question was
                     // still unanswered.
-                    RemoveGridEvents(tempGridName);
-                    tempGridName.Cursor = Cursors.Arrow;
+                    RemoveGridEvents(grid);
+                    grid.Cursor = Cursors.Arrow;
                 }
 
             }
@@ -134,26 +134,26 @@ namespace MusicTest
         /// Detaches the four handlers the buttons use. Each new delegate counts as equal to the
         /// attached one because it wraps the same method on the same instance.
         /// </summary>
-        private void RemoveGridEvents(Grid tempGridName)
+        private void RemoveGridEvents(Grid grid)
         {
             try
             {
-                tempGridName.MouseEnter -= new MouseEventHandler(ImageButton_Hover);
+                grid.MouseEnter -= new MouseEventHandler(ImageButton_Hover);
             }
             catch (Exception) { }
             try
             {
-                tempGridName.MouseLeave -= new MouseEventHandler(ImageButton_Normal);
+                grid.MouseLeave -= new MouseEventHandler(ImageButton_Normal);
             }
             catch (Exception) { }
             try
             {
-                tempGridName.MouseLeftButtonDown -= new MouseButtonEventHandler(ImageButton_Press);
+                grid.MouseLeftButtonDown -= new MouseButtonEventHandler(ImageButton_Press);
             }
             catch (Exception) { }
             try
             {
-                tempGridName.MouseLeftButtonUp -= new MouseButtonEventHandler(ImageButton_Hover);
+                grid.MouseLeftButtonUp -= new MouseButtonEventHandler(ImageButton_Hover);
             }
             catch (Exception) { }
         }

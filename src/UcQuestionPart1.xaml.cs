@@ -21,9 +21,8 @@ namespace MusicTest
             InitializeComponent();
             try
             {
-                StreamResourceInfo info;
                 Uri uri = new Uri("pack://application:,,,/MusicTest;component/Cursors/zoom-in.cur", UriKind.Absolute);
-                info = App.GetResourceStream(uri);
+                StreamResourceInfo info = App.GetResourceStream(uri);
                 Cursor cur = new Cursor(info.Stream);
                 imageQuestion.Cursor = cur;
             }

@@ -87,13 +87,13 @@ namespace MusicTest
             Image imgBtnNext = (Image)this.FindName("imgBtnNext");
 
             // These images have Stretch None, so each set is shown at its own pixel size.
-            ImageButtons imgBtnIndex_2 = new ImageButtons(imgBtnIndex, "ButtonsNavigation/index");
-            ImageButtons imgBtnPrev_2 = new ImageButtons(imgBtnPrev, "ButtonsNavigation/prev");
-            ImageButtons imgBtnNext_2 = new ImageButtons(imgBtnNext, "ButtonsNavigation/next");
+            ImageButtons btnIndex = new ImageButtons(imgBtnIndex, "ButtonsNavigation/index");
+            ImageButtons btnPrev = new ImageButtons(imgBtnPrev, "ButtonsNavigation/prev");
+            ImageButtons btnNext = new ImageButtons(imgBtnNext, "ButtonsNavigation/next");
 
-            imgBtnDict.Add("gridBtnIndex", imgBtnIndex_2);
-            imgBtnDict.Add("gridBtnPrev", imgBtnPrev_2);
-            imgBtnDict.Add("gridBtnNext", imgBtnNext_2);
+            imgBtnDict.Add("gridBtnIndex", btnIndex);
+            imgBtnDict.Add("gridBtnPrev", btnPrev);
+            imgBtnDict.Add("gridBtnNext", btnNext);
         }
     }
 }

@@ -44,18 +44,18 @@ namespace MusicTest {
             #region Initializing image buttons
 
             // Получение ссылок на элементы управления
-            Image image1 = ((Image)(this.FindName("imgBtn1")));
-            Image image2 = ((Image)(this.FindName("imgBtn2")));
-            Image image3 = ((Image)(this.FindName("imgBtn3")));
-            Image image4 = ((Image)(this.FindName("imgBtn4")));
-            Image image5 = ((Image)(this.FindName("imgBtn5")));
-            Image image6 = ((Image)(this.FindName("imgBtn6")));
-            Image image7 = ((Image)(this.FindName("imgBtn7")));
-            Image image8 = ((Image)(this.FindName("imgBtn8")));
-            Image image9 = ((Image)(this.FindName("imgBtn9")));
-            Image image10 = ((Image)(this.FindName("imgBtn10")));
-            Image image11 = ((Image)(this.FindName("imgBtn11")));
-            Image image12 = ((Image)(this.FindName("imgBtn12")));           
+            Image image1 = (Image)this.FindName("imgBtn1");
+            Image image2 = (Image)this.FindName("imgBtn2");
+            Image image3 = (Image)this.FindName("imgBtn3");
+            Image image4 = (Image)this.FindName("imgBtn4");
+            Image image5 = (Image)this.FindName("imgBtn5");
+            Image image6 = (Image)this.FindName("imgBtn6");
+            Image image7 = (Image)this.FindName("imgBtn7");
+            Image image8 = (Image)this.FindName("imgBtn8");
+            Image image9 = (Image)this.FindName("imgBtn9");
+            Image image10 = (Image)this.FindName("imgBtn10");
+            Image image11 = (Image)this.FindName("imgBtn11");
+            Image image12 = (Image)this.FindName("imgBtn12");           
 
             // Объявление экземпляров класса ImageButtons
             ImageButtons ib1 = new ImageButtons(image1, "Buttons/button90x27");
@@ -96,19 +96,19 @@ namespace MusicTest {
             #region Initializing image buttons
 
             // Получение ссылок на элементы управления
-            Image image1 = ((Image)(this.FindName("imgBtnIndex")));
-            Image image2 = ((Image)(this.FindName("imgBtnPrev")));
-            Image image3 = ((Image)(this.FindName("imgBtnNext")));            
+            Image imageIndex = (Image)this.FindName("imgBtnIndex");
+            Image imagePrev = (Image)this.FindName("imgBtnPrev");
+            Image imageNext = (Image)this.FindName("imgBtnNext");            
 
             // Объявление экземпляров класса ImageButtons
-            ImageButtons ib1 = new ImageButtons(image1, "ButtonsNavigation/index");
-            ImageButtons ib2 = new ImageButtons(image2, "ButtonsNavigation/prev");
-            ImageButtons ib3 = new ImageButtons(image3, "ButtonsNavigation/next");            
+            ImageButtons btnIndex = new ImageButtons(imageIndex, "ButtonsNavigation/index");
+            ImageButtons btnPrev = new ImageButtons(imagePrev, "ButtonsNavigation/prev");
+            ImageButtons btnNext = new ImageButtons(imageNext, "ButtonsNavigation/next");            
 
             // Добавление кнопки в словарь
-            imgBtnDict.Add("gridBtnIndex", ib1);
-            imgBtnDict.Add("gridBtnPrev", ib2);
-            imgBtnDict.Add("gridBtnNext", ib3);            
+            imgBtnDict.Add("gridBtnIndex", btnIndex);
+            imgBtnDict.Add("gridBtnPrev", btnPrev);
+            imgBtnDict.Add("gridBtnNext", btnNext);            
 
             #endregion
         }

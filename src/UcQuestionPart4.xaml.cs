@@ -50,33 +50,33 @@ namespace MusicTest
             Image imgBtn3 = (Image)this.FindName("imgBtn3");
             Image imgBtn4 = (Image)this.FindName("imgBtn4");
 
-            ImageButtons imgBtn1_ = new ImageButtons(imgBtn1, "Buttons/button90x27");
-            ImageButtons imgBtn2_ = new ImageButtons(imgBtn2, "Buttons/button90x27");
-            ImageButtons imgBtn3_ = new ImageButtons(imgBtn3, "Buttons/button90x27");
-            ImageButtons imgBtn4_ = new ImageButtons(imgBtn4, "Buttons/button90x27");
+            ImageButtons btn1 = new ImageButtons(imgBtn1, "Buttons/button90x27");
+            ImageButtons btn2 = new ImageButtons(imgBtn2, "Buttons/button90x27");
+            ImageButtons btn3 = new ImageButtons(imgBtn3, "Buttons/button90x27");
+            ImageButtons btn4 = new ImageButtons(imgBtn4, "Buttons/button90x27");
 
             // Keys must match the Grid names in the markup, because the handlers look buttons up
             // by the sender Grid's Name.
-            imgBtnDict.Add("gridBtn1", imgBtn1_);
-            imgBtnDict.Add("gridBtn2", imgBtn2_);
-            imgBtnDict.Add("gridBtn3", imgBtn3_);
-            imgBtnDict.Add("gridBtn4", imgBtn4_);
+            imgBtnDict.Add("gridBtn1", btn1);
+            imgBtnDict.Add("gridBtn2", btn2);
+            imgBtnDict.Add("gridBtn3", btn3);
+            imgBtnDict.Add("gridBtn4", btn4);
         }
 
         void IUcControl.AddNavigationsButtons()
         {
-            Image imgBtnIndex_ = (Image)this.FindName("imgBtnIndex");
-            Image imgBtnPrev_ = (Image)this.FindName("imgBtnPrev");
-            Image imgBtnNext_ = (Image)this.FindName("imgBtnNext");
+            Image imageIndex = (Image)this.FindName("imgBtnIndex");
+            Image imagePrev = (Image)this.FindName("imgBtnPrev");
+            Image imageNext = (Image)this.FindName("imgBtnNext");
 
             // Navigation buttons take their images from their own folder, one set per button.
-            ImageButtons imgBtnIndex = new ImageButtons(imgBtnIndex_, "ButtonsNavigation/index");
-            ImageButtons imgBtnPrev = new ImageButtons(imgBtnPrev_, "ButtonsNavigation/prev");
-            ImageButtons imgBtnNext = new ImageButtons(imgBtnNext_, "ButtonsNavigation/next");
+            ImageButtons btnIndex = new ImageButtons(imageIndex, "ButtonsNavigation/index");
+            ImageButtons btnPrev = new ImageButtons(imagePrev, "ButtonsNavigation/prev");
+            ImageButtons btnNext = new ImageButtons(imageNext, "ButtonsNavigation/next");
 
-            imgBtnDict.Add("gridBtnIndex", imgBtnIndex);
-            imgBtnDict.Add("gridBtnPrev", imgBtnPrev);
-            imgBtnDict.Add("gridBtnNext", imgBtnNext);
+            imgBtnDict.Add("gridBtnIndex", btnIndex);
+            imgBtnDict.Add("gridBtnPrev", btnPrev);
+            imgBtnDict.Add("gridBtnNext", btnNext);
         }
 
         #endregion

@@ -32,9 +32,8 @@ namespace MusicTest
             imageQuestionBig.Source = imageSource;
             try
             {
-                StreamResourceInfo info;
                 Uri uri = new Uri("pack://application:,,,/MusicTest;component/Cursors/zoom-out.cur", UriKind.Absolute);
-                info = App.GetResourceStream(uri);
+                StreamResourceInfo info = App.GetResourceStream(uri);
                 Cursor cur = new Cursor(info.Stream);
                 imageQuestionBig.Cursor = cur;
             }
