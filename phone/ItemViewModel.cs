@@ -64,20 +64,20 @@ namespace MusicTest
             }
         }
 
-        private BitmapSource _stream;
+        private BitmapSource _imageSource;
         public BitmapSource ImageSource
         {
             get
             {
-                return _stream;
+                return _imageSource;
             }
             set
             {
                 // This compares references, so assigning a new bitmap with the same pixels still
                 // raises a notification.
-                if (value != _stream)
+                if (value != _imageSource)
                 {
-                    _stream = value;
+                    _imageSource = value;
                     NotifyPropertyChanged("ImageSource");
                 }
             }

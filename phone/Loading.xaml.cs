@@ -87,7 +87,7 @@ namespace MusicTest
         }
 
         /// <summary>
-        /// Gets a volue based on a source byte[] and index.
+        /// Gets a value based on a source byte[] and index.
         /// </summary>
         public static double GetValue(byte[] buffer, int startIndex)
         {

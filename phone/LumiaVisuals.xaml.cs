@@ -51,19 +51,19 @@ namespace MusicTest
             Bars = new List<Rectangle>();
             for (int y = 0; y < 50; y++)
             {
-                Rectangle r = new Rectangle();
-                r.Width = 100;
-                r.Height = 10;
-                Canvas.SetLeft(r, 8);
+                Rectangle bar = new Rectangle();
+                bar.Width = 100;
+                bar.Height = 10;
+                Canvas.SetLeft(bar, 8);
                 // The bars sit on a 15px pitch: 10px high with a 5px gap, so y=49 lands at top
                 // 743.
-                Canvas.SetTop(r, 8 + y * 15);
-                r.Fill = new SolidColorBrush(c);
-                r.Stroke = null;
-                r.Opacity = 0.5;
-                r.Visibility = System.Windows.Visibility.Collapsed;
-                Bars.Add(r);
-                visualsRoot.Children.Add(r);
+                Canvas.SetTop(bar, 8 + y * 15);
+                bar.Fill = new SolidColorBrush(c);
+                bar.Stroke = null;
+                bar.Opacity = 0.5;
+                bar.Visibility = System.Windows.Visibility.Collapsed;
+                Bars.Add(bar);
+                visualsRoot.Children.Add(bar);
             }
 
             Tiles = new List<LumiaTile>();
@@ -71,13 +71,13 @@ namespace MusicTest
             {
                 for (int x = 0; x < 5; x++)
                 {
-                    LumiaTile L = new LumiaTile();
-                    Canvas.SetLeft(L.Tile, 8 + x * 100);
+                    LumiaTile tile = new LumiaTile();
+                    Canvas.SetLeft(tile.Tile, 8 + x * 100);
                     // Tiles sit on a 100px pitch. Index i = y*5+x, which OrientationChanged relies
                     // on when it repositions them.
-                    Canvas.SetTop(L.Tile, 8 + y * 100);
-                    Tiles.Add(L);
-                    visualsRoot.Children.Add(L.Tile);
+                    Canvas.SetTop(tile.Tile, 8 + y * 100);
+                    Tiles.Add(tile);
+                    visualsRoot.Children.Add(tile.Tile);
                 }
             }
 
@@ -348,10 +348,10 @@ namespace MusicTest
             {
                 for (int x = 0; x < w; x++)
                 {
-                    LumiaTile L = Tiles[i];
+                    LumiaTile tile = Tiles[i];
 
-                    Canvas.SetLeft(L.Tile, 8 + x * 100);
-                    Canvas.SetTop(L.Tile, 8 + y * 100);
+                    Canvas.SetLeft(tile.Tile, 8 + x * 100);
+                    Canvas.SetTop(tile.Tile, 8 + y * 100);
 
                     i++;
                 }
@@ -359,7 +359,7 @@ namespace MusicTest
 
             for (int y = 0; y < 50; y++)
             {
-                Rectangle r = Bars[y];
+                Rectangle bar = Bars[y];
 
                 if (e.Orientation == PageOrientation.Landscape ||
                     e.Orientation == PageOrientation.LandscapeLeft ||
@@ -367,15 +367,15 @@ namespace MusicTest
                 {
                     // Bar length is zeroed here; the next microphone buffer sets it again along
                     // the new axis.
-                    r.Width = 10;
-                    r.Height = 0;
-                    Canvas.SetLeft(r, 8 + y * 15);
+                    bar.Width = 10;
+                    bar.Height = 0;
+                    Canvas.SetLeft(bar, 8 + y * 15);
                 }
                 else
                 {
-                    r.Height = 10;
-                    r.Width = 0;
-                    Canvas.SetTop(r, 8 + y * 15);
+                    bar.Height = 10;
+                    bar.Width = 0;
+                    Canvas.SetTop(bar, 8 + y * 15);
                 }
             }
 

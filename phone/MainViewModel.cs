@@ -69,29 +69,29 @@ namespace MusicTest
         {
             MediaLibrary library = new MediaLibrary();
 
-            foreach (Album ABM in library.Albums)
+            foreach (Album album in library.Albums)
             {
                 BitmapSource image = null;
-                if (ABM.HasArt)
+                if (album.HasArt)
                 {
                     AlbumArtCount++;
                     image = new BitmapImage();
                     // The thumbnail is decoded right away here, once for every album with art, on
                     // whatever thread calls this, so its stream can be closed straight after.
-                    using (Stream thumbnail = ABM.GetThumbnail())
+                    using (Stream thumbnail = album.GetThumbnail())
                     {
                         image.SetSource(thumbnail);
                     }
                 }
                 // Albums with no art get a null ImageSource. The songs collection is kept so the
                 // album can be played later.
-                ItemViewModel Album = new ItemViewModel() { LineOne = ABM.Name, LineTwo = ABM.Artist.Name, LineThree = "", ImageSource = image, Songs = ABM.Songs };
-                this.Items.Add(Album);
+                ItemViewModel albumItem = new ItemViewModel() { LineOne = album.Name, LineTwo = album.Artist.Name, LineThree = "", ImageSource = image, Songs = album.Songs };
+                this.Items.Add(albumItem);
             }
-            foreach (Playlist PLY in library.Playlists)
+            foreach (Playlist playlist in library.Playlists)
             {
-                ItemViewModel Playlist = new ItemViewModel() { LineOne = PLY.Name, LineTwo = "", LineThree = "", Songs = PLY.Songs };
-                this.Playlists.Add(Playlist);
+                ItemViewModel playlistItem = new ItemViewModel() { LineOne = playlist.Name, LineTwo = "", LineThree = "", Songs = playlist.Songs };
+                this.Playlists.Add(playlistItem);
             }
 
             this.IsDataLoaded = true;
@@ -112,11 +112,11 @@ namespace MusicTest
         /// </summary>
         public BitmapSource GetAlbumArt(Album album)
         {
-            foreach (ItemViewModel IVM in Items)
+            foreach (ItemViewModel item in Items)
             {
-                if (IVM.LineOne == album.Name)
+                if (item.LineOne == album.Name)
                 {
-                    return IVM.ImageSource;
+                    return item.ImageSource;
                 }
             }
             return null;

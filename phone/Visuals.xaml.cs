@@ -33,7 +33,7 @@ namespace MusicTest
         /// Running peak used to normalise levels in GetValue. It is reset to 0 when the media state
         /// changes and decays every frame to a floor of 1000000.
         /// </summary>
-        public double MaxValue = (double)Int32.MaxValue/10.0;
+        public double MaxValue = Int32.MaxValue / 10.0;
         public double MinValue = 0;
         private Storyboard wait;
         /// <summary>
@@ -75,15 +75,15 @@ namespace MusicTest
 
             // 7 rows by 4 columns, 28 tiles on a 100 pixel grid. mic_BufferReady reads tile i at
             // offset i*64, up to byte 1731.
-            for (int x = 0; x < 7; x++)
+            for (int y = 0; y < 7; y++)
             {
-                for (int y = 0; y < 4; y++)
+                for (int x = 0; x < 4; x++)
                 {
-                    LumiaTile rect = new LumiaTile();
-                    Canvas.SetLeft(rect.Tile, 8 + (y * 100));
-                    Canvas.SetTop(rect.Tile, 8 + (x * 100));
-                    Tiles.Add(rect);
-                    visualsRoot.Children.Add(rect.Tile);
+                    LumiaTile tile = new LumiaTile();
+                    Canvas.SetLeft(tile.Tile, 8 + (x * 100));
+                    Canvas.SetTop(tile.Tile, 8 + (y * 100));
+                    Tiles.Add(tile);
+                    visualsRoot.Children.Add(tile.Tile);
                 }
             }
 
@@ -229,7 +229,7 @@ namespace MusicTest
         }
 
         /// <summary>
-        /// Gets a volue based on a source byte[] and index.
+        /// Gets a value based on a source byte[] and index.
         /// </summary>
         public double GetValue(byte[] buffer, int startIndex)
         {
@@ -259,9 +259,7 @@ namespace MusicTest
 
             // Normalises into 0..MaxValue. For example, with MaxValue 2000000 a value of 500000
             // gives 0.25. Right after a media change MaxValue is 0 and a silent sample gives 0.
-            double toReturn = MaxValue > MinValue ? (value - MinValue) / (MaxValue - MinValue) : 0;
-
-            return toReturn;
+            return MaxValue > MinValue ? (value - MinValue) / (MaxValue - MinValue) : 0;
         }
 
         public void OnNavigatedTo(System.Windows.Navigation.NavigationEventArgs e)
