@@ -57,20 +57,20 @@ namespace MusicTest
         {
             // FindName returns null for a name absent from the XAML, and the cast lets that null
             // through instead of throwing.
-            Image imgBtn1 = ((Image)this.FindName("imgBtn1"));
-            Image imgBtn2 = ((Image)this.FindName("imgBtn2"));
-            Image imgBtn3 = ((Image)this.FindName("imgBtn3"));
-            Image imgBtn4 = ((Image)this.FindName("imgBtn4"));
-            Image imgBtn5 = ((Image)this.FindName("imgBtn5"));
-            Image imgBtn6 = ((Image)this.FindName("imgBtn6"));
-            Image imgBtn7 = ((Image)this.FindName("imgBtn7"));
-            Image imgBtn8 = ((Image)this.FindName("imgBtn8"));
-            Image imgBtn9 = ((Image)this.FindName("imgBtn9"));
-            Image imgBtn10 = ((Image)this.FindName("imgBtn10"));
-            Image imgBtn11 = ((Image)this.FindName("imgBtn11"));
-            Image imgBtn12 = ((Image)this.FindName("imgBtn12"));
-            Image imgBtn13 = ((Image)this.FindName("imgBtn13"));
-            Image imgBtn14 = ((Image)this.FindName("imgBtn14"));
+            Image imgBtn1 = (Image)this.FindName("imgBtn1");
+            Image imgBtn2 = (Image)this.FindName("imgBtn2");
+            Image imgBtn3 = (Image)this.FindName("imgBtn3");
+            Image imgBtn4 = (Image)this.FindName("imgBtn4");
+            Image imgBtn5 = (Image)this.FindName("imgBtn5");
+            Image imgBtn6 = (Image)this.FindName("imgBtn6");
+            Image imgBtn7 = (Image)this.FindName("imgBtn7");
+            Image imgBtn8 = (Image)this.FindName("imgBtn8");
+            Image imgBtn9 = (Image)this.FindName("imgBtn9");
+            Image imgBtn10 = (Image)this.FindName("imgBtn10");
+            Image imgBtn11 = (Image)this.FindName("imgBtn11");
+            Image imgBtn12 = (Image)this.FindName("imgBtn12");
+            Image imgBtn13 = (Image)this.FindName("imgBtn13");
+            Image imgBtn14 = (Image)this.FindName("imgBtn14");
 
             ImageButtons imageButtons1 = new ImageButtons(imgBtn1, "Buttons/button90x27");
             ImageButtons imageButtons2 = new ImageButtons(imgBtn2, "Buttons/button90x27");
